@@ -6,59 +6,6 @@ using System.Runtime.InteropServices;
 namespace DORTAREL
 {
     /// <summary>
-    /// Dispatch version of the event interface. The component raises its events through IDispatch,
-    /// so the GUID must match its type library and each method is found by its DispId, not its
-    /// name.
-    /// </summary>
-    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), DefaultMember("X10Command"), Guid("001000AF-3DEF-0024-10B6-DC5BA692C858"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _DIX10InterfaceEvents
-    {
-        /// <summary>
-        /// DispId 0 must stay on this method. Renaming it is harmless, but changing the id routes
-        /// the call elsewhere or drops it.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
-        void X10Command([MarshalAs(UnmanagedType.BStr)] string bszCommand, [ComAliasName("DORTAREL.EX10Command")] EX10Command eCommand, int lAddress, [ComAliasName("DORTAREL.EX10Key")] EX10Key EKeyState, int lSequence, [ComAliasName("DORTAREL.EX10Comm")] EX10Comm eCommandType, [MarshalAs(UnmanagedType.Struct)] object varTimestamp);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
-        void X10HelpEvent(int hwndDialog, int lHelpID);
-    }
-
-    /// <summary>
-    /// Handler type for the .NET side only. It is hidden from COM, and its parameter list must stay
-    /// identical to X10Command above so events can be forwarded without conversion.
-    /// </summary>
-    [ComVisible(false)]
-    public delegate void _DIX10InterfaceEvents_X10CommandEventHandler([MarshalAs(UnmanagedType.BStr)] string bszCommand, [ComAliasName("DORTAREL.EX10Command")] EX10Command eCommand, int lAddress, [ComAliasName("DORTAREL.EX10Key")] EX10Key EKeyState, int lSequence, [ComAliasName("DORTAREL.EX10Comm")] EX10Comm eCommandType, [MarshalAs(UnmanagedType.Struct)] object varTimestamp);
-
-    [ComVisible(false)]
-    public delegate void _DIX10InterfaceEvents_X10HelpEventEventHandler(int hwndDialog, int lHelpID);
-
-    /// <summary>
-    /// IUnknown-based version of the same events. It has no DispIds, so calls go through vtable
-    /// slots in declaration order. Reordering or inserting methods here makes the component call
-    /// the wrong one.
-    /// </summary>
-    [ComImport, DefaultMember("X10Command"), Guid("001000AF-3DEF-0004-10B6-DC5BA692C858"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface _IX10InterfaceEvents
-    {
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void X10Command([MarshalAs(UnmanagedType.BStr)] string bszCommand, [ComAliasName("DORTAREL.EX10Command")] EX10Command eCommand, int lAddress, [ComAliasName("DORTAREL.EX10Key")] EX10Key EKeyState, int lSequence, [ComAliasName("DORTAREL.EX10Comm")] EX10Comm eCommandType, [MarshalAs(UnmanagedType.Struct)] object varTimestamp);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        void X10HelpEvent(int hwndDialog, int lHelpID);
-    }
-
-    /// <summary>
-    /// Handler type mirroring the IUnknown interface's X10Command. It is hidden from COM and must
-    /// keep the same parameters.
-    /// </summary>
-    [ComVisible(false)]
-    public delegate void _IX10InterfaceEvents_X10CommandEventHandler([MarshalAs(UnmanagedType.BStr)] string bszCommand, [ComAliasName("DORTAREL.EX10Command")] EX10Command eCommand, int lAddress, [ComAliasName("DORTAREL.EX10Key")] EX10Key EKeyState, int lSequence, [ComAliasName("DORTAREL.EX10Comm")] EX10Comm eCommandType, [MarshalAs(UnmanagedType.Struct)] object varTimestamp);
-
-    [ComVisible(false)]
-    public delegate void _IX10InterfaceEvents_X10HelpEventEventHandler(int hwndDialog, int lHelpID);
-
-    /// <summary>
     /// Numbered from 0 in steps of one. These numbers are the values the component sends.
     /// </summary>
     public enum tagEKeyState

@@ -144,6 +144,10 @@ namespace DORTAREL
         public virtual extern void Hide();
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Close();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x001470d8)]
+        public virtual extern void add_X10Command(_DIX10ControlEvents_X10CommandEventHandler pDispEventHandler);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x001470d8)]
+        public virtual extern void remove_X10Command(_DIX10ControlEvents_X10CommandEventHandler pDispEventHandler);
     }
 
     /// <summary>
@@ -243,27 +247,21 @@ namespace DORTAREL
         public virtual extern int GetAdapterDefaultHouseCode([In] int lAdapter);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x25)]
         public virtual extern int GetIsAdvancedRemote();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        public virtual extern void add_X10Command(_DIX10InterfaceEvents_X10CommandEventHandler pDispEventHandler);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        public virtual extern void remove_X10Command(_DIX10InterfaceEvents_X10CommandEventHandler pDispEventHandler);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
+        public virtual extern void add_X10HelpEvent(_DIX10InterfaceEvents_X10HelpEventEventHandler pDispEventHandler);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
+        public virtual extern void remove_X10HelpEvent(_DIX10InterfaceEvents_X10HelpEventEventHandler pDispEventHandler);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        public virtual extern void add_X10Command(_IX10InterfaceEvents_X10CommandEventHandler pDispEventHandler);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        public virtual extern void remove_X10Command(_IX10InterfaceEvents_X10CommandEventHandler pDispEventHandler);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
+        public virtual extern void add_X10HelpEvent(_IX10InterfaceEvents_X10HelpEventEventHandler pDispEventHandler);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
+        public virtual extern void remove_X10HelpEvent(_IX10InterfaceEvents_X10HelpEventEventHandler pDispEventHandler);
     }
-
-    /// <summary>
-    /// InterfaceType 2 makes this a pure dispatch interface, so events arrive through IDispatch and
-    /// dispatch id 0 must match what the source raises.
-    /// </summary>
-    [ComImport, DefaultMember("X10Command"), TypeLibType(4096), Guid("001000AF-3DEF-0002-10B6-DC5BA692C858"), InterfaceType(2)]
-    public interface _DIX10ControlEvents
-    {
-        /// <summary>
-        /// varTimestamp is a VARIANT, unlike the two integer halves on IXRecvCommand, so handlers
-        /// must check its runtime type.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
-        void X10Command([MarshalAs(UnmanagedType.BStr)] string bszCommand, [ComAliasName("DORTAREL.EX10Command")] EX10Command eCommand, int lAddress, [ComAliasName("DORTAREL.EX10Key")] EX10Key EKeyState, int lSequence, [ComAliasName("DORTAREL.EX10Comm")] EX10Comm eCommandType, [MarshalAs(UnmanagedType.Struct)] object varTimestamp);
-    }
-
-    /// <summary>
-    /// The handler signature must match X10Command parameter for parameter, or the event sink
-    /// cannot connect it.
-    /// </summary>
-    [ComVisible(false)]
-    public delegate void _DIX10ControlEvents_X10CommandEventHandler([MarshalAs(UnmanagedType.BStr)] string bszCommand, [ComAliasName("DORTAREL.EX10Command")] EX10Command eCommand, int lAddress, [ComAliasName("DORTAREL.EX10Key")] EX10Key EKeyState, int lSequence, [ComAliasName("DORTAREL.EX10Comm")] EX10Comm eCommandType, [MarshalAs(UnmanagedType.Struct)] object varTimestamp);
 }

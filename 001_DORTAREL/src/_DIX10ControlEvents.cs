@@ -15,6 +15,7 @@ namespace DORTAREL {
 		void X10Command(string Source, EX10Command eCommand, int lHouseCode, EX10Key nKeyState, int lKeyCode, EX10Comm eCommType, object varExtData);
 	}
 	[TypeLibType((short)0x10d0)]
+	[ComEventInterface(typeof(_DIX10ControlEvents), typeof(_DIX10ControlEvents_EventProvider))]
 	[Guid("001000AF-3DEF-0002-10B6-DC5BA692C858")]
 	public interface _DIX10ControlEvents_Event {
 	[DispId(0x001470d8)]
@@ -99,6 +100,24 @@ namespace DORTAREL {
 		}
 		public _DIX10ControlEvents_EventProvider (Object pContainer) {
 			m_ConnectionPointContainer = (IConnectionPointContainer)pContainer;
+		}
+		/// <summary>
+		/// Unadvises every sink still listed and releases the connection point, under the same
+		/// lock as add and remove. The next add runs Init again.
+		/// </summary>
+		public void Finalize () {
+			global::System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					foreach (_DIX10ControlEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} finally {
+				global::System.Threading.Monitor.Exit(this);
+			}
 		}
 		public void Dispose() {
 			Finalize();

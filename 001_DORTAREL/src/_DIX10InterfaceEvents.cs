@@ -21,6 +21,7 @@ namespace DORTAREL {
 	void X10HelpEvent(int nCode, int nSubCode);
 	}
 	[TypeLibType((short)0x10d0)]
+	[ComEventInterface(typeof(_DIX10InterfaceEvents), typeof(_DIX10InterfaceEvents_EventProvider))]
 	[Guid("001000AF-3DEF-0024-10B6-DC5BA692C858")]
 	public interface _DIX10InterfaceEvents_Event {
 	[DispId(1)]
@@ -160,6 +161,24 @@ namespace DORTAREL {
 		}
 		public _DIX10InterfaceEvents_EventProvider (Object pContainer) {
 			m_ConnectionPointContainer = (IConnectionPointContainer)pContainer;
+		}
+		/// <summary>
+		/// Unadvises every sink still listed and releases the connection point, under the same
+		/// lock as add and remove. The next add runs Init again.
+		/// </summary>
+		public void Finalize () {
+			global::System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					foreach (_DIX10InterfaceEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} finally {
+				global::System.Threading.Monitor.Exit(this);
+			}
 		}
 		public void Dispose() {
 			Finalize();

@@ -21,6 +21,7 @@ namespace DORTAREL {
 	void X10HelpEvent(int nCode, int nSubCode);
 	}
 	[TypeLibType((short)0x10d0)]
+	[ComEventInterface(typeof(_IX10InterfaceEvents), typeof(_IX10InterfaceEvents_EventProvider))]
 	[Guid("001000AF-3DEF-0004-10B6-DC5BA692C858")]
 	public interface _IX10InterfaceEvents_Event {
 	[DispId(1)]
@@ -158,6 +159,24 @@ namespace DORTAREL {
 		}
 		public _IX10InterfaceEvents_EventProvider (Object pContainer) {
 			m_ConnectionPointContainer = (IConnectionPointContainer)pContainer;
+		}
+		/// <summary>
+		/// Unadvises every sink still listed and releases the connection point, under the same
+		/// lock as add and remove. The next add runs Init again.
+		/// </summary>
+		public void Finalize () {
+			global::System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint != null) {
+					foreach (_IX10InterfaceEvents_SinkHelper EventSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(EventSinkHelper.m_dwCookie);
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			} finally {
+				global::System.Threading.Monitor.Exit(this);
+			}
 		}
 		public void Dispose() {
 			Finalize();

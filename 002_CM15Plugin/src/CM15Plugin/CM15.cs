@@ -76,6 +76,42 @@ namespace CM15Plugin
         public event AdapterChangeHandler AdapterChangedEvent;
 
         /// <summary>
+        /// Opens the CM15 control library with the default configuration (see <see cref="CMConfig"/>), sets up the
+        /// off delay timers and finds out whether an adapter is connected (see <see cref="Connected"/>).
+        /// </summary>
+        public CM15()
+        {
+            status = new CM15Stat(this);
+            offdelays = new int[16][];
+            candims = new bool[16][];
+            Config = new CMConfig();
+
+            // one off delay timer per device, each house code's timers handled by its own handler
+            ElapsedEventHandler[] offTmrHandlers = { offTmrHC_A_Elapsed, offTmrHC_B_Elapsed, offTmrHC_C_Elapsed, offTmrHC_D_Elapsed, offTmrHC_E_Elapsed, offTmrHC_F_Elapsed, offTmrHC_G_Elapsed, offTmrHC_H_Elapsed, offTmrHC_I_Elapsed, offTmrHC_J_Elapsed, offTmrHC_K_Elapsed, offTmrHC_L_Elapsed, offTmrHC_M_Elapsed, offTmrHC_N_Elapsed, offTmrHC_O_Elapsed, offTmrHC_P_Elapsed };
+            offTimers = new Timer[16, 16];
+            for (int hc = 0; hc < 16; hc++)
+            {
+                for (int i = 0; i < 16; i++)
+                {
+                    offTimers[hc, i] = new Timer();
+                    offTimers[hc, i].AutoReset = false;
+                    offTimers[hc, i].Elapsed += offTmrHandlers[hc];
+                }
+            }
+
+            mutCM15 = new System.Threading.Mutex();
+
+            aHomeObj = new ActiveHomeClass();
+            aHomeObj.RecvAction += new _IActiveHomeEvents_RecvActionEventHandler(aHomeObj__IActiveHomeEvents_Event_RecvAction);
+
+            // find the adapters as the RecvAction handler does when one is plugged in or unplugged
+            X10InterfaceClass x10Intrfc = new X10InterfaceClass();
+            connected = (x10Intrfc.GetAdaptersPresent(1) > 0) && (x10Intrfc.GetAdaptersPresent(6) > 0);
+            adaptercount = Math.Min(x10Intrfc.GetAdaptersPresent(1), x10Intrfc.GetAdaptersPresent(6));
+            Marshal.ReleaseComObject(x10Intrfc);
+        }
+
+        /// <summary>
         /// Release the ActiveHomeClass object when disposing of the CM15 control library.  If the ActiveHomeClass object
         /// is not released properly, other software can not access the CM15 library until the computer is rebooted.
         /// This is the public function called to release the CM15 control library in a clean and timly manner.
@@ -627,8 +663,9 @@ namespace CM15Plugin
                 else
                     XMain._rcvdLog.AddTextAndTime = "> Adapter Plugged In <";
 
-                // notify listeners of the adapter change
-                AdapterChangedEvent();
+                // notify listeners of the adapter change, if any (none while the configuration window is closed)
+                if (AdapterChangedEvent != null)
+                    AdapterChangedEvent();
             }
         }
 

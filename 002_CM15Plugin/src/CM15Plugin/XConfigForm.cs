@@ -1,5 +1,5 @@
 #region using...
-using ActiveHomeScript;
+using ActiveHomeScriptLib;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
