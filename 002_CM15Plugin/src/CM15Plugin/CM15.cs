@@ -104,11 +104,7 @@ namespace CM15Plugin
             aHomeObj = new ActiveHomeClass();
             aHomeObj.RecvAction += new _IActiveHomeEvents_RecvActionEventHandler(aHomeObj__IActiveHomeEvents_Event_RecvAction);
 
-            // find the adapters as the RecvAction handler does when one is plugged in or unplugged
-            X10InterfaceClass x10Intrfc = new X10InterfaceClass();
-            connected = (x10Intrfc.GetAdaptersPresent(1) > 0) && (x10Intrfc.GetAdaptersPresent(6) > 0);
-            adaptercount = Math.Min(x10Intrfc.GetAdaptersPresent(1), x10Intrfc.GetAdaptersPresent(6));
-            Marshal.ReleaseComObject(x10Intrfc);
+            FindAdapters();
         }
 
         /// <summary>
@@ -647,16 +643,7 @@ namespace CM15Plugin
             // Check for adapter being plugged in, unplugged or disconnected from computer
             if ((string)bszAction == "recvrf" && (string)bszParm1 == "a6")
             {
-                X10InterfaceClass x10Intrfc = new X10InterfaceClass();
-                // The adapter counts as connected only if both adapter types queried here report
-                // at least one present.
-                connected = (x10Intrfc.GetAdaptersPresent(1) > 0) && (x10Intrfc.GetAdaptersPresent(6) > 0);
-                // The reported count is the lower of the two queries, so it stays 0 unless both
-                // report an adapter.
-                adaptercount = Math.Min(x10Intrfc.GetAdaptersPresent(1), x10Intrfc.GetAdaptersPresent(6));
-                // The helper COM object is released at once so it does not hold the adapter
-                // library open.
-                Marshal.ReleaseComObject(x10Intrfc);
+                FindAdapters();
 
                 if ((string)bszParm2 == "DeviceStop")
                     XMain._rcvdLog.AddTextAndTime = "> Adapter Unplugged <";
@@ -667,6 +654,21 @@ namespace CM15Plugin
                 if (AdapterChangedEvent != null)
                     AdapterChangedEvent();
             }
+        }
+
+        /// <summary>Asks the adapter driver whether, and how many, adapters are connected.</summary>
+        private void FindAdapters()
+        {
+            X10InterfaceClass x10Intrfc = new X10InterfaceClass();
+            // The adapter counts as connected only if both adapter types queried here report
+            // at least one present.
+            connected = (x10Intrfc.GetAdaptersPresent(1) > 0) && (x10Intrfc.GetAdaptersPresent(6) > 0);
+            // The reported count is the lower of the two queries, so it stays 0 unless both
+            // report an adapter.
+            adaptercount = Math.Min(x10Intrfc.GetAdaptersPresent(1), x10Intrfc.GetAdaptersPresent(6));
+            // The helper COM object is released at once so it does not hold the adapter
+            // library open.
+            Marshal.ReleaseComObject(x10Intrfc);
         }
 
         /// <summary>
