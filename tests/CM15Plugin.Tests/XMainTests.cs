@@ -198,7 +198,13 @@ namespace CM15Plugin.Tests
             Directory.CreateDirectory(Path.Combine(configPath, "X10CM15"));
             using (StreamWriter file = new StreamWriter(Path.Combine(configPath, "X10CM15", "config.xml")))
                 new XmlSerializer(typeof(CMConfig)).Serialize(file, saved);
-            Start();
+            // another program may hold the file open for reading only; a message box about it
+            // is closed so that the test fails instead of waiting
+            Timer closeMessage = new Timer { Interval = 1000, Enabled = true };
+            closeMessage.Tick += delegate { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) box.Close(); };
+            using (new FileStream(Path.Combine(configPath, "X10CM15", "config.xml"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                Start();
+            closeMessage.Dispose();
 
             plugin.configurePlugin(configPath, dllPath);
             Form form = Application.OpenForms.OfType<XConfigForm>().Single();

@@ -123,8 +123,7 @@ namespace CM15Plugin
                 aHomeObj = null;
             }
 
-            // Only clears the managed references here; the off-delay timers are not stopped by
-            // this call.
+            // Stops and releases the off-delay timers and clears the managed references.
             Dispose(true);
 
             GC.SuppressFinalize(this);
@@ -1035,6 +1034,8 @@ namespace CM15Plugin
                 if (disposing)
                 {
                     // Release all managed resources
+                    foreach (Timer offTimer in offTimers)
+                        offTimer.Dispose();
                     offdelays = null;
                     offTimers = null;
                 }

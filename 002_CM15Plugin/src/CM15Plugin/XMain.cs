@@ -396,34 +396,38 @@ namespace CM15Plugin
         //flags.  This method should only be called at startup since it is extremely time intesive
         {
             mutStatus.WaitOne();
-
-            //Clear all the bits in the status array.
-            Array.Clear(status, 0, 16);
-
-            //Loops through all 256 (16 Housecodes * 16 indexes) DORTAREL codes and refelcts their status in the status array
-            //*Note The methods on this object (XStat) are not to be called again untill this function has completed.
-            for (int h = 0; h < 16; h++) // Main Loop: HouseCodes
+            try
             {
+                //Clear all the bits in the status array.
+                Array.Clear(status, 0, 16);
 
-                for (int i = 1; i <= 16; i++) // Submain: Index
+                //Loops through all 256 (16 Housecodes * 16 indexes) DORTAREL codes and refelcts their status in the status array
+                //*Note The methods on this object (XStat) are not to be called again untill this function has completed.
+                for (int h = 0; h < 16; h++) // Main Loop: HouseCodes
                 {
-                    //Loop through all 16 indexes
-                    //Query each and see if it is on
-                    string code2DORTAREL = XConst.HCODES_I[h] + i.ToString() + " on";
-                    int state = (int)parent.aHomeObj.SendAction("queryplc", code2DORTAREL, null, null);
 
-                    //Test the results from ActiveHome, if is on update our status array.
-                    if (0 < state)
+                    for (int i = 1; i <= 16; i++) // Submain: Index
                     {
-                        XDefs.SET_BIT(ref status[h], i - 1);  // Offset our index so it matches our bits.
+                        //Loop through all 16 indexes
+                        //Query each and see if it is on
+                        string code2DORTAREL = XConst.HCODES_I[h] + i.ToString() + " on";
+                        int state = (int)parent.aHomeObj.SendAction("queryplc", code2DORTAREL, null, null);
+
+                        //Test the results from ActiveHome, if is on update our status array.
+                        if (0 < state)
+                        {
+                            XDefs.SET_BIT(ref status[h], i - 1);  // Offset our index so it matches our bits.
+                        }
+                        //if (state <= 0), do nothing, bit is already cleared
+
                     }
-                    //if (state <= 0), do nothing, bit is already cleared
 
                 }
-
             }
-
-            mutStatus.ReleaseMutex();
+            finally
+            {
+                mutStatus.ReleaseMutex();
+            }
         }
 
         public void UpdateStatus(int hc, int ch, int cmd)

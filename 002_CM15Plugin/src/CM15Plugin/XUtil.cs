@@ -28,7 +28,7 @@ namespace CM15Plugin
                 try
                 {
                     ser = new XmlSerializer(cfg.GetType());
-                    cfgStream = new FileStream(xmlFileName, FileMode.Open);
+                    cfgStream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read);
 
                     cfg = (CMConfig)ser.Deserialize(cfgStream);
                 }
@@ -95,11 +95,10 @@ namespace CM15Plugin
             foreach (AssemblyName asmname in asmlist)
             {
                 // Only the simple name before the first comma is compared, so version and public
-                // key are ignored. A name with no comma makes IndexOf return -1 and Substring
-                // throw.
-                if (asmname.FullName.Substring(0, asmname.FullName.IndexOf(",")) == args.Name.Substring(0, args.Name.IndexOf(",")))
+                // key are ignored. A requested name with no comma is compared whole.
+                if (asmname.FullName.Substring(0, asmname.FullName.IndexOf(",")) == args.Name.Split(',')[0])
                 {
-                    asmpath = XMain._dllpath + XMain._folderpath + args.Name.Substring(0, args.Name.IndexOf(",")) + ".dll";
+                    asmpath = XMain._dllpath + XMain._folderpath + args.Name.Split(',')[0] + ".dll";
 
                     break;
                 }
