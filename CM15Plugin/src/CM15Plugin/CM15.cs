@@ -608,32 +608,32 @@ namespace CM15Plugin
                 int chan = Convert.ToInt32(idx);
 
                 // Received codes only update the status and the log; they do not start or stop the
-                // off-delay timers. The number passed to UpdateStatus identifies the received
+                // off-delay timers. The function code passed to UpdateStatus identifies the received
                 // command type. Any other function name is ignored.
                 switch ((string)bszParm2)
                 {
                     case "AllUnitsOff":
-                        status.UpdateStatus(hcindex, chan, 0);
+                        status.UpdateStatus(hcindex, chan, XConst.FUNCT_ALL_UNITS_OFF);
                         XMain._rcvdLog.AddTextAndTime = hc + "-All Units Off";
                         break;
                     case "AllLightsOn":
-                        status.UpdateStatus(hcindex, chan, 1);
+                        status.UpdateStatus(hcindex, chan, XConst.FUNCT_ALL_LIGHTS_ON);
                         XMain._rcvdLog.AddTextAndTime = hc + "-All Lights On";
                         break;
                     case "On":
-                        status.UpdateStatus(hcindex, chan, 2);
+                        status.UpdateStatus(hcindex, chan, XConst.FUNCT_ON);
                         XMain._rcvdLog.AddTextAndTime = hc + chan.ToString() + "-On";
                         break;
                     case "Off":
-                        status.UpdateStatus(hcindex, chan, 3);
+                        status.UpdateStatus(hcindex, chan, XConst.FUNCT_OFF);
                         XMain._rcvdLog.AddTextAndTime = hc + chan.ToString() + "-Off";
                         break;
                     case "Dim":
-                        status.UpdateStatus(hcindex, chan, 4);
+                        status.UpdateStatus(hcindex, chan, XConst.FUNCT_DIM);
                         XMain._rcvdLog.AddTextAndTime = hc + chan.ToString() + "-Dim " + bszParm3 + "%";
                         break;
                     case "Bright":
-                        status.UpdateStatus(hcindex, chan, 5);
+                        status.UpdateStatus(hcindex, chan, XConst.FUNCT_BRIGHT);
                         XMain._rcvdLog.AddTextAndTime = hc + chan.ToString() + "-Bright " + bszParm3 + "%";
                         break;
                 }

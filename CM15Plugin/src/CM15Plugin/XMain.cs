@@ -162,13 +162,13 @@ namespace CM15Plugin
 
                 case 0:
                     path = "/X10CM15";
-                    type = 2;
+                    type = (int)WebPluginType.Html;
 
                     _getUrlCount++;
                     break;
                 case 1:
                     path = "";
-                    type = 0;
+                    type = (int)WebPluginType.None;
                     break;
             }
         }
@@ -452,34 +452,34 @@ namespace CM15Plugin
 
             switch (cmd)   //Tells what to do
             {
-                case 0:
+                case XConst.FUNCT_ALL_UNITS_OFF:
                     //xcsAllUnitsOff
                     //Turn off all the units in the House Code.
                     status[hc] = 0;
                     break;
-                case 1:
+                case XConst.FUNCT_ALL_LIGHTS_ON:
                     //xcsAllLightOn
                     //Turn on all the lights in the House Code.
                     status[hc] |= smarts; //Bitwise OR operator (turn on only the ones we know are dimmable)
                     break;
-                case 2:
+                case XConst.FUNCT_ON:
                     //xcsOn
                     //Turn on only that one light
                     XDefs.SET_BIT(ref status[hc], ch);
                     break;
-                case 3:
+                case XConst.FUNCT_OFF:
                     //xcsOff
                     //Turn off just that one
                     XDefs.CLR_BIT(ref status[hc], ch);
                     break;
-                case 4:
+                case XConst.FUNCT_DIM:
                     //Mark the channel on if it is hardware dimmable
                     if (XDefs.TEST_BIT(smarts, ch)) //If the channel is hardware dimmable
                     {
                         XDefs.SET_BIT(ref status[hc], ch);
                     }
                     break;
-                case 5:
+                case XConst.FUNCT_BRIGHT:
                     //Mark the channel on if it is hardware dimmable
                     if (XDefs.TEST_BIT(smarts, ch))
                     {
