@@ -30,7 +30,7 @@ namespace DORTAREL {
 		public            _DIX10ControlEvents_X10CommandEventHandler m_X10CommandDelegate;
 		public void X10Command(string Source, EX10Command eCommand, int lHouseCode, EX10Key nKeyState, int lKeyCode, EX10Comm eCommType, object varExtData) {
 			if (m_X10CommandDelegate != null) 
-				m_X10CommandDelegate(Source,eCommand,lHouseCode,nKeyState,lKeyCode,eCommType,varExtData);;
+				m_X10CommandDelegate(Source,eCommand,lHouseCode,nKeyState,lKeyCode,eCommType,varExtData);
 		}
 		internal _DIX10ControlEvents_SinkHelper () {
 			m_dwCookie = 0;
@@ -49,7 +49,7 @@ namespace DORTAREL {
 			IConnectionPoint pCP = null;
 			Guid tmp_guid = new Guid(new byte[] { 0xaf, 0x00, 0x10, 0x00, 0xef, 0x3d, 0x02, 0x00, 0x10, 0xb6, 0xdc, 0x5b, 0xa6, 0x92, 0xc8, 0x58 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid,out pCP);
-			m_ConnectionPoint = (IConnectionPoint)((pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_X10Command (_DIX10ControlEvents_X10CommandEventHandler pDispEventHandler) {
@@ -75,7 +75,7 @@ namespace DORTAREL {
 			try {
 				if (m_aEventSinkHelpers != null) {
 					int iCount = m_aEventSinkHelpers.Count;
-					int index = 0;;
+					int index = 0;
 					if (iCount > 0)	do {
 						_DIX10ControlEvents_SinkHelper EventSinkHelper = (_DIX10ControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						// Only the first matching sink is removed; a null argument never matches.

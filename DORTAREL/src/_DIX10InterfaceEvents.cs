@@ -42,12 +42,12 @@ namespace DORTAREL {
 			// The null check drops calls that arrive after Advise but before the delegate is
 			// assigned.
 			if (m_X10CommandDelegate != null) 
-				m_X10CommandDelegate(Source,eCommand,lHouseCode,nKeyState,lKeyCode,eCommType,varExtData);;
+				m_X10CommandDelegate(Source,eCommand,lHouseCode,nKeyState,lKeyCode,eCommType,varExtData);
 		}
 		public            _DIX10InterfaceEvents_X10HelpEventEventHandler m_X10HelpEventDelegate;
 		public void X10HelpEvent(int nCode, int nSubCode) {
 			if (m_X10HelpEventDelegate != null) 
-				m_X10HelpEventDelegate(nCode,nSubCode);;
+				m_X10HelpEventDelegate(nCode,nSubCode);
 		}
 		internal _DIX10InterfaceEvents_SinkHelper () {
 			m_dwCookie = 0;
@@ -67,7 +67,7 @@ namespace DORTAREL {
 			IConnectionPoint pCP = null;
 			Guid tmp_guid = new Guid(new byte[] { 0xaf, 0x00, 0x10, 0x00, 0xef, 0x3d, 0x24, 0x00, 0x10, 0xb6, 0xdc, 0x5b, 0xa6, 0x92, 0xc8, 0x58 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid,out pCP);
-			m_ConnectionPoint = (IConnectionPoint)((pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_X10Command (_DIX10InterfaceEvents_X10CommandEventHandler pDispEventHandler) {
@@ -95,7 +95,7 @@ namespace DORTAREL {
 			try {
 				if (m_aEventSinkHelpers != null) {
 					int iCount = m_aEventSinkHelpers.Count;
-					int index = 0;;
+					int index = 0;
 					if (iCount > 0)	do {
 						_DIX10InterfaceEvents_SinkHelper EventSinkHelper = (_DIX10InterfaceEvents_SinkHelper)m_aEventSinkHelpers[index];
 						// A null argument never matches. Only the first equal sink is removed, so
@@ -139,7 +139,7 @@ namespace DORTAREL {
 			try {
 				if (m_aEventSinkHelpers != null) {
 					int iCount = m_aEventSinkHelpers.Count;
-					int index = 0;;
+					int index = 0;
 					if (iCount > 0)	do {
 						_DIX10InterfaceEvents_SinkHelper EventSinkHelper = (_DIX10InterfaceEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (EventSinkHelper.m_X10HelpEventDelegate != null && EventSinkHelper.m_X10HelpEventDelegate.Equals(pDispEventHandler)) {

@@ -475,7 +475,7 @@ namespace CM15Plugin {
 			gbxManualControls.Text = "House " + lbxHouse.SelectedItem + " Manual Control";
 			// Remembers the chosen house on the adapter, so the next time the form opens it starts
 			// on the same letter.
-			fg_CM15.DefaultHC = (int)lbxHouse.SelectedIndex;
+			fg_CM15.DefaultHC = lbxHouse.SelectedIndex;
 
 			// Button states depend on the newly loaded fg_candims, so they must be recomputed
 			// after a house switch.

@@ -65,7 +65,7 @@ namespace CM15Plugin
                     if (i >= 4) break;
                 }
             }
-            catch (Exception ex001)
+            catch (Exception)
             {
                 err = true;
                 resultMsg = "Syntax error in parameters.";
